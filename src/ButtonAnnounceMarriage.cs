@@ -97,10 +97,10 @@ public class ButtonAnnounceMarriage : MonoBehaviour {
 		if (needCard != null)
 		{
 			YouTurnScript.Hide ();
-			// Player input is blocked before the computer's move is triggered.
+			// Player input is blocked, and the queen is on the table before the computer answers it.
 			CardDrag.touchOn = false;
-			CompHand.single.NextMove ();
 			Table.single.AddAnim (needCard, 0.7f, 0.1f);	
+			CompHand.single.NextMove ();
 		}		
 	}
 

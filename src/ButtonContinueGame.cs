@@ -17,8 +17,12 @@ public class ButtonContinueGame : MonoBehaviour {
 		}
 	}
 
+	/// <summary>
+	/// The Game scene restores the saved game.
+	/// </summary>
 	void OnClick ()
 	{
+		Application.LoadLevel ("Game");
 	}
 
 }

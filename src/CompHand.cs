@@ -16,7 +16,7 @@ public class CompHand : Hand {
 
 
 
-	public void GetsTheRightMove ()
+	public override void GetsTheRightMove ()
 	{
 		NextMove ();
 	}

@@ -411,6 +411,7 @@ public class SaveGame1000: MonoBehaviour{
 					c.connectCard = GameObject.Find(ss[6]).GetComponent<TheCard1000>();
 				}
 				
+				c.GetComponent<CardDrag>().flag_inPlayerHand = false;
 				SaveGame1000.single.handComp.Cards.Add(c);
 				
 				c.cellParentTransformNum = int.Parse(ss[5]);
@@ -475,8 +476,8 @@ public class SaveGame1000: MonoBehaviour{
 		}
 
 
-		// whoAttack is not restored here, so this branch uses whatever value Game1000 already
-		// holds.
+		Game1000.single.whoAttack = PlayerPrefs.GetString(whoAttack_prefKey) == Game1000.PlayerWalk.first.ToString() ? Game1000.PlayerWalk.first : Game1000.PlayerWalk.second;
+
 		if(Table.single.EmptyTable())
 		{
 			if(Game1000.single.whoAttack == Game1000.PlayerWalk.first)
