@@ -200,7 +200,7 @@ public class Game1000 : MonoBehaviour {
 	/// <summary>
 	/// Remainder 1 or 2 rounds down, 3 or 4 up.
 	/// </summary>
-	public static int RoundToFive (int points)
+	static int RoundToFive (int points)
 	{
 		int rest = points % 5;
 		return rest < 3 ? points - rest : points - rest + 5;
