@@ -12,8 +12,8 @@ static class Program
 		Host.Start(args.Length > 0 && args[0] == "old");
 		while (Application.loadedLevel == 0 && !Engine.quitRequested)
 		{
-			Host.Run(1);
 			Console.WriteLine(Host.Look());
+			Host.Run(1);
 		}
 		Console.WriteLine(Host.Settle());
 		string line;

@@ -42,7 +42,7 @@ namespace UnityEngine
 		{
 			GameObject source = original as GameObject ?? ((Component)original).gameObject;
 			var map = new Dictionary<Object, Object>();
-			GameObject copy = CloneTree(source, map);
+			GameObject copy = CloneTree(source, null, map);
 			foreach (Object o in map.Values)
 			{
 				Component c = o as Component;
@@ -56,7 +56,7 @@ namespace UnityEngine
 					{
 						Object value = f.GetValue(c) as Object;
 						Object mapped;
-						if ((object)value != null && f.Name != "_gameObject" && map.TryGetValue(value, out mapped))
+						if ((object)value != null && map.TryGetValue(value, out mapped))
 						{
 							f.SetValue(c, mapped);
 						}
@@ -72,10 +72,11 @@ namespace UnityEngine
 			return (T)Instantiate((Object)original);
 		}
 
-		static GameObject CloneTree(GameObject source, Dictionary<Object, Object> map)
+		static GameObject CloneTree(GameObject source, Transform parent, Dictionary<Object, Object> map)
 		{
 			var copy = new GameObject(source.name + "(Clone)");
 			copy.active = source.activeSelf;
+			copy.transform.parent = parent;
 			map[source] = copy;
 			map[source.transform] = copy.transform;
 			copy.transform.localPosition = source.transform.localPosition;
@@ -93,7 +94,7 @@ namespace UnityEngine
 			}
 			foreach (Transform child in source.transform.children)
 			{
-				CloneTree(child.gameObject, map).transform.parent = copy.transform;
+				CloneTree(child.gameObject, copy.transform, map);
 			}
 			return copy;
 		}
