@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 /// <summary>
 /// Deals, takes each trick to its winner, scores the round and ends the game at 1000.
@@ -58,29 +57,25 @@ public class Game1000 : MonoBehaviour {
 	/// </summary>
 	void Deal ()
 	{
-		var deck = new List<string[]> ();
-		foreach (var suit in new string[]{TheCard.Hearts, TheCard.Diamonds, TheCard.Clubs, TheCard.Spades})
+		var suits = new string[]{TheCard.Hearts, TheCard.Diamonds, TheCard.Clubs, TheCard.Spades};
+		var values = new int[]{0, 2, 3, 4, 10, 11};
+		var deck = new int[suits.Length * values.Length];
+		for (int i = 0; i < deck.Length; i++)
 		{
-			foreach (var value in new string[]{"0", "2", "3", "4", "10", "11"})
-			{
-				deck.Add (new string[]{suit, value});
-			}
-		}
-		for (int i = 0; i < deck.Count; i++)
-		{
-			int j = Random.Range (i, deck.Count);
-			var t = deck[i];
+			int j = Random.Range (0, i + 1);
 			deck[i] = deck[j];
-			deck[j] = t;
+			deck[j] = i;
 		}
 
 		TheCard1000.SetTrump (null);
-		for (int i = 0; i < deck.Count; i++)
+		for (int i = 0; i < deck.Length; i++)
 		{
 			Hand hand = i < 12 ? handMy : CompHand.single;
 			int place = i % 12;
 			bool isOpen = place >= 8 || (place < 4 && hand == handMy);
-			hand.AddNext (TheCard1000.CreateCard (deck[i][0], int.Parse (deck[i][1]), isOpen, deck[i][0] + deck[i][1]));
+			string suit = suits[deck[i] / values.Length];
+			int value = values[deck[i] % values.Length];
+			hand.AddNext (TheCard1000.CreateCard (suit, value, isOpen, suit + value));
 		}
 		SoundsOfGame.Play3_long ();
 
