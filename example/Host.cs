@@ -12,6 +12,11 @@ public static class Host
 	public const float frameSeconds = 0.1f;
 	public const float settleSeconds = 6f;
 
+	/// <summary>
+	/// Whether both cards lay on the table after the last frame.
+	/// </summary>
+	static bool full;
+
 	public static void Start(bool olderStart)
 	{
 		Scenes.olderStart = olderStart;
@@ -21,14 +26,33 @@ public static class Host
 	}
 
 	/// <summary>
-	/// Runs frames for that much game time, or until the game asks to quit.
+	/// Runs frames for that much game time, or until the game asks to quit. With show it also
+	/// prints the screen when both cards come to lie on the table and before a scene load that the
+	/// game asks for.
 	/// </summary>
-	public static void Run(float seconds)
+	public static void Run(float seconds, bool show = false)
 	{
+		Engine.beforeLoad = show ? Show : (Action)null;
 		for (float t = 0; t < seconds - frameSeconds / 2 && !Engine.quitRequested; t += frameSeconds)
 		{
 			Engine.Frame(frameSeconds);
+			if (show && !full && FullTable())
+			{
+				Show();
+			}
+			full = FullTable();
 		}
+		Engine.beforeLoad = null;
+	}
+
+	static bool FullTable()
+	{
+		return Table.single != null && Table.single.FullTable();
+	}
+
+	static void Show()
+	{
+		Console.WriteLine(Look());
 	}
 
 	/// <summary>
@@ -36,7 +60,7 @@ public static class Host
 	/// </summary>
 	public static string Settle()
 	{
-		Run(settleSeconds);
+		Run(settleSeconds, true);
 		return Look();
 	}
 
@@ -69,7 +93,7 @@ public static class Host
 				{
 					return "Wait how many seconds?";
 				}
-				Run(seconds);
+				Run(seconds, true);
 				return Look();
 			case "scene":
 				int index = Engine.SceneIndex(arg);

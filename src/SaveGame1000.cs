@@ -422,6 +422,23 @@ public class SaveGame1000: MonoBehaviour{
 			}
 		}
 		
+		Hand[] hd = new Hand[]{SaveGame1000.single.handMy, SaveGame1000.single.handComp};
+		string[] kd = new string[]{handMyDiscard_prefKey, handCompDiscard_prefKey};
+		for(int i = 0; i < hd.Length; i++)
+		{
+			foreach(string s in PlayerPrefs.GetString(kd[i]).Split(new char[]{'%'}))
+			{
+				if(s.Length > 4)
+				{
+					string[] ss = s.Split(new char[]{'='});
+					TheCard1000 c = TheCard1000.CreateCard(ss[1], int.Parse(ss[2]), bool.Parse(ss[3]),  ss[0]);
+					
+					c.gameObject.SetActive(false);
+					hd[i].Discard.Add(c);
+				}
+			}
+		}
+		
 
 		string s2 = PlayerPrefs.GetString(table_prefKey);
 		if(s2 == "none")

@@ -176,4 +176,15 @@ public class GameTests
 		Host.Command("drag card-b-3");
 		Assert.True(Table.single.OneCard());
 	}
+
+	[Fact]
+	public void ContinueAfterATakenTrickOffersTheMarriage()
+	{
+		Play.Position(new string[]{"p11", "ch3", "ch4"}, new string[]{"p0", "k0", "k2"}, player);
+		Host.Command("drag card-p-11");
+		Host.Command("scene Menu");
+		Host.Command("click Continue");
+		Assert.Equal(new string[]{"card-p-11", "card-p-0"}, Hand.single.Discard.Select(c => c.name));
+		Assert.True(GameObject.Find("Hearts marriage").GetComponent<UIButton>().isEnabled);
+	}
 }
