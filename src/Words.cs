@@ -200,8 +200,8 @@ public class Words : MonoBehaviour {
 						Announce_clubs_marriage = "Объявить трефовый марьяж";
 						Announce_spades_marriage = "Объявить пиковый марьяж";
 						Settings = "Настройки";
-						You_win = "";
-						Game_over = "";
+						You_win = "Вы выиграли!";
+						Game_over = "Игра окончена!";
 						Your_move = "Ваш ход";
 						Score = "Счет:";
 						Rate = "Ставка:";
@@ -218,7 +218,7 @@ public class Words : MonoBehaviour {
 						Announce_diamonds_marriage = "Oświadczyć karo mariaż";
 						Announce_clubs_marriage = "Oświadczyć trefi mariaż";
 						Announce_spades_marriage = "Oświadczyć pikowy mariaż";
-						Settings = "Configurações";
+						Settings = "Ustawienia";
 						You_win = "You win!";
 						Game_over = "Game Over";
 						Your_move = "Your move";

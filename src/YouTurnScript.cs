@@ -26,7 +26,7 @@ public class YouTurnScript : MonoBehaviour {
 
 
 		public static void Show(){
-				// A Hide during the 0.5 s delay is undone when the delay ends.
+				// A Hide during the 0.5 s delay stops it.
 				single.StartCoroutine(single.ShowDelay(0.5f));
 		}
 
@@ -43,6 +43,7 @@ public class YouTurnScript : MonoBehaviour {
 
 
 		public static void Hide(){
+		single.StopAllCoroutines();
 		single.animatorMy.SetBool(show_animKeyBool, false);
 		}
 }

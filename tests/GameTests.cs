@@ -123,15 +123,19 @@ public class GameTests
 		Assert.Equal(12, Hand.single.Cards.Count);
 	}
 
-	[Fact]
-	public void GameEndsAt1000AndGoesBackToTheMenu()
+	[Theory]
+	[InlineData("ch11", "ch0", 990, 0, "Вы выиграли!")]
+	[InlineData("ch0", "ch11", 0, 990, "Игра окончена!")]
+	public void GameEndsAt1000AndGoesBackToTheMenu(string mine, string comp, int myScore, int compScore, string message)
 	{
-		Play.Position(new string[]{"ch11"}, new string[]{"ch0"}, player);
-		Hand.single.score = 990;
+		Play.Position(new string[]{mine}, new string[]{comp}, player);
+		Words.SetLocalization("RU");
+		Hand.single.score = myScore;
+		CompHand.single.score = compScore;
 		Hand.single.curr = 120;
-		Host.Command("drag card-ch-11");
+		Host.Command("drag " + Hand.single.Cards[0].name);
 		Assert.True(Game1000.single.gameover);
-		Assert.Equal(Words.You_win, Play.Text("YouWin"));
+		Assert.Equal(message, Play.Text("YouWin"));
 		Host.Command("key Escape");
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.False(SaveGame1000.HasScores());

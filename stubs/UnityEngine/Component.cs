@@ -59,6 +59,18 @@ namespace UnityEngine
 			Engine.Step(c);
 			return c;
 		}
+
+		public void StopAllCoroutines()
+		{
+			foreach (Coroutine c in Engine.coroutines.ToArray())
+			{
+				if (c.owner == this)
+				{
+					c.done = true;
+					Engine.coroutines.Remove(c);
+				}
+			}
+		}
 	}
 
 	/// <summary>
