@@ -36,11 +36,12 @@ public static class Host
 		for (float t = 0; t < seconds - frameSeconds / 2 && !Engine.quitRequested; t += frameSeconds)
 		{
 			Engine.Frame(frameSeconds);
-			if (show && !full && FullTable())
+			bool wasFull = full;
+			full = FullTable();
+			if (show && !wasFull && full)
 			{
 				Show();
 			}
-			full = FullTable();
 		}
 		Engine.beforeLoad = null;
 	}
