@@ -45,22 +45,22 @@ public class ButtonAnnounceMarriage : MonoBehaviour {
 		// spades 40.
 		if (suit == Suit.Hearts)
 		{
-			goNeedCard(  "ch");
+			goNeedCard(  TheCard.Hearts);
 			Game1000.single.handMy.curr+=100;
 		}
 		else if (suit == Suit.Diamonds)
 		{
-			goNeedCard(  "b");
+			goNeedCard(  TheCard.Diamonds);
 			Game1000.single.handMy.curr+=80;
 		}
 		else if (suit == Suit.Clubs)
 		{
-			goNeedCard(  "k");
+			goNeedCard(  TheCard.Clubs);
 			Game1000.single.handMy.curr+=60;
 		} 
 		else if (suit == Suit.Spades)
 		{
-			goNeedCard(  "p");
+			goNeedCard(  TheCard.Spades);
 			Game1000.single.handMy.curr+=40;
 		}
 		
