@@ -32,10 +32,10 @@ public class TheCard1000 : TheCard
 	}
 	
 	
-	const string gray_kaBool = "gray";
+	const string gray_animKeyBool = "gray";
 	
-	const string open_kaTrigger = "open";
-	const string close_kaTrigger = "close";
+	const string open_animKeyTrigger = "open";
+	const string close_animKeyTrigger = "close";
 	
 	/// <summary>
 	/// This changes only the flag and the animator. The collider and sprite are left for the
@@ -44,13 +44,13 @@ public class TheCard1000 : TheCard
 	public void OpenAnimated()
 	{
 		_open = true;
-		animatorMy.SetTrigger(open_kaTrigger);
+		animatorMy.SetTrigger(open_animKeyTrigger);
 	}
 	
 	public void CloseAnimated()
 	{
 		_open = false;
-		animatorMy.SetTrigger(close_kaTrigger);
+		animatorMy.SetTrigger(close_animKeyTrigger);
 	}
 	
 	
@@ -58,12 +58,12 @@ public class TheCard1000 : TheCard
 	{
 		get
 		{
-			return animatorMy.GetBool(gray_kaBool);
+			return animatorMy.GetBool(gray_animKeyBool);
 		} 
 		
 		set
 		{
-			animatorMy.SetBool(gray_kaBool, value);
+			animatorMy.SetBool(gray_animKeyBool, value);
 		}
 	}
 	
