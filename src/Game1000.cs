@@ -94,7 +94,7 @@ public class Game1000 : MonoBehaviour {
 
 	Hand Other (Hand hand)
 	{
-		return hand == handMy ? (Hand)CompHand.single : handMy;
+		return hand == handMy ? CompHand.single : handMy;
 	}
 
 	public void GoDiscardDelay (float delay)

@@ -64,14 +64,14 @@ public class Hand : MonoBehaviour {
 		YouTurnScript.Show ();
 		if (Table.single.EmptyTable () && Discard.Count > 0)
 		{
-			var l = new ButtonAnnounceMarriage[]{MyMarriage.single.heartsBAM, MyMarriage.single.diamondBAM, MyMarriage.single.clumbBAM, MyMarriage.single.spadesBAM};
+			var buttons = new ButtonAnnounceMarriage[]{MyMarriage.single.heartsBAM, MyMarriage.single.diamondBAM, MyMarriage.single.clumbBAM, MyMarriage.single.spadesBAM};
 			var suits = new string[]{TheCard.Hearts, TheCard.Diamonds, TheCard.Clubs, TheCard.Spades};
 			var unlock = CardsUnlock;
-			for (int i = 0; i < l.Length; i++)
+			for (int i = 0; i < buttons.Length; i++)
 			{
 				if (unlock.Exists (c => c.mast == suits[i] && c.value == 3) && unlock.Exists (c => c.mast == suits[i] && c.value == 4))
 				{
-					l[i].Show ();
+					buttons[i].Show ();
 				}
 			}
 		}

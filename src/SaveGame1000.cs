@@ -422,11 +422,11 @@ public class SaveGame1000: MonoBehaviour{
 			}
 		}
 		
-		Hand[] hd = new Hand[]{SaveGame1000.single.handMy, SaveGame1000.single.handComp};
-		string[] kd = new string[]{handMyDiscard_prefKey, handCompDiscard_prefKey};
-		for(int i = 0; i < hd.Length; i++)
+		Hand[] hands = new Hand[]{SaveGame1000.single.handMy, SaveGame1000.single.handComp};
+		string[] discardKeys = new string[]{handMyDiscard_prefKey, handCompDiscard_prefKey};
+		for(int i = 0; i < hands.Length; i++)
 		{
-			foreach(string s in PlayerPrefs.GetString(kd[i]).Split(new char[]{'%'}))
+			foreach(string s in PlayerPrefs.GetString(discardKeys[i]).Split(new char[]{'%'}))
 			{
 				if(s.Length > 4)
 				{
@@ -434,7 +434,7 @@ public class SaveGame1000: MonoBehaviour{
 					TheCard1000 c = TheCard1000.CreateCard(ss[1], int.Parse(ss[2]), bool.Parse(ss[3]),  ss[0]);
 					
 					c.gameObject.SetActive(false);
-					hd[i].Discard.Add(c);
+					hands[i].Discard.Add(c);
 				}
 			}
 		}
@@ -446,11 +446,9 @@ public class SaveGame1000: MonoBehaviour{
 		}
 		else
 		{
-			string s1;
 			string[] sa3;
 			
-			s1 = PlayerPrefs.GetString(table_prefKey);
-			sa3 = s1.Split(new char[]{'%'});
+			sa3 = s2.Split(new char[]{'%'});
 			foreach(string s in sa3)
 			{
 				if(s != "none" && s.Length > 4)
