@@ -364,9 +364,9 @@ public class SaveGame1000: MonoBehaviour{
 		TheCard1000.SetTrump(PlayerPrefs.GetString(cardTrump_prefKey));
 		
 
-		string[] sa;
-		sa = PlayerPrefs.GetString(handMy_prefKey).Split(new char[]{'%'});
-		foreach(string s in sa)
+		string[] myCardStrings;
+		myCardStrings = PlayerPrefs.GetString(handMy_prefKey).Split(new char[]{'%'});
+		foreach(string s in myCardStrings)
 		{
 				// Splitting on '%' leaves an empty piece after the trailing separator. The length
 				// check drops it, and it also drops the "none" marker.
@@ -396,8 +396,8 @@ public class SaveGame1000: MonoBehaviour{
 				}
 		}
 		
-		string[] sa2 = PlayerPrefs.GetString(handComp_prefKey).Split(new char[]{'%'});
-		foreach(string s in sa2)
+		string[] compCardStrings = PlayerPrefs.GetString(handComp_prefKey).Split(new char[]{'%'});
+		foreach(string s in compCardStrings)
 		{
 			if(s.Length > 4)
 			{
@@ -440,16 +440,16 @@ public class SaveGame1000: MonoBehaviour{
 		}
 		
 
-		string s2 = PlayerPrefs.GetString(table_prefKey);
-		if(s2 == "none")
+		string tableString = PlayerPrefs.GetString(table_prefKey);
+		if(tableString == "none")
 		{
 		}
 		else
 		{
-			string[] sa3;
+			string[] tableCardStrings;
 			
-			sa3 = s2.Split(new char[]{'%'});
-			foreach(string s in sa3)
+			tableCardStrings = tableString.Split(new char[]{'%'});
+			foreach(string s in tableCardStrings)
 			{
 				if(s != "none" && s.Length > 4)
 				{
@@ -464,19 +464,19 @@ public class SaveGame1000: MonoBehaviour{
 		}
 		
 		
-		string[] s11 = PlayerPrefs.GetString(myScoreRateCurr_prefKey).Split(new char[]{'&'});
+		string[] scoreParts = PlayerPrefs.GetString(myScoreRateCurr_prefKey).Split(new char[]{'&'});
 
 		Hand h = SaveGame1000.single.handMy;
-		h.score = int.Parse(s11[0]);
-		h.rate = int.Parse(s11[1]);
-		h.curr = int.Parse(s11[2]);
+		h.score = int.Parse(scoreParts[0]);
+		h.rate = int.Parse(scoreParts[1]);
+		h.curr = int.Parse(scoreParts[2]);
 
 
-		s11 = PlayerPrefs.GetString(compScoreRateCurr_prefKey).Split(new char[]{'&'});
+		scoreParts = PlayerPrefs.GetString(compScoreRateCurr_prefKey).Split(new char[]{'&'});
 		h = SaveGame1000.single.handComp;
-		h.score = int.Parse(s11[0]);
-		h.rate = int.Parse(s11[1]);
-		h.curr = int.Parse(s11[2]);
+		h.score = int.Parse(scoreParts[0]);
+		h.rate = int.Parse(scoreParts[1]);
+		h.curr = int.Parse(scoreParts[2]);
 
 
 		TheCard1000.SetTrump(PlayerPrefs.GetString(cardTrump_prefKey));

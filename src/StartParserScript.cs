@@ -20,13 +20,13 @@ public class StartParserScript : MonoBehaviour {
 	
 	void Start ()
 	{
-		MParseJsonConfig cop = new GameObject().AddComponent<MParseJsonConfig>();
+		MParseJsonConfig parser = new GameObject().AddComponent<MParseJsonConfig>();
 
 
-		cop.printDebug = false;
+		parser.printDebug = false;
 
 
-		StartCoroutine(wait(cop));
+		StartCoroutine(wait(parser));
 	}
 	
 	

@@ -4,16 +4,16 @@ public class Test : MonoBehaviour
 {
 	void Awake ()
 	{
-		MParseJsonConfig cop = new GameObject().AddComponent<MParseJsonConfig>();
+		MParseJsonConfig parser = new GameObject().AddComponent<MParseJsonConfig>();
 		
 		
-		cop.printDebug = false;
+		parser.printDebug = false;
 		
 		
 		// Both coroutines start together here, unlike StartParserScript, which waits for the first
 		// to finish.
-		StartCoroutine(cop.CoroutineOpenProjectInfo());
-		StartCoroutine(cop.CoroutineOpenBuildParams());
+		StartCoroutine(parser.CoroutineOpenProjectInfo());
+		StartCoroutine(parser.CoroutineOpenBuildParams());
 	}
 	
 	public bool hasBanner(string payType)

@@ -61,23 +61,23 @@ public class TheCard : MonoBehaviour
 	/// </summary>
 	protected static TheCard CreateCard(string suit, int value, bool isOpen, string spriteFile)
 	{
-		GameObject card1 = GameObject.Instantiate(TheCard.prefabCard) as GameObject;
+		GameObject cardObject = GameObject.Instantiate(TheCard.prefabCard);
 		
-		TheCard c1 = card1.GetComponent<TheCard>();
+		TheCard card = cardObject.GetComponent<TheCard>();
 		
-		c1.mSpriteRenderer = c1.GetComponent<SpriteRenderer>();
+		card.mSpriteRenderer = card.GetComponent<SpriteRenderer>();
 		
-		c1.spriteForOpen = Resources.Load<Sprite>(TheCard.folderRoot + spriteFile);
+		card.spriteForOpen = Resources.Load<Sprite>(TheCard.folderRoot + spriteFile);
 		
-		c1.mast = suit;
-		c1.value = value;
-		c1.isOpen = isOpen;
+		card.mast = suit;
+		card.value = value;
+		card.isOpen = isOpen;
 		
-		c1.spritefile = spriteFile;
+		card.spritefile = spriteFile;
 		
-		c1.name = "card-" + suit + "-" + value;
+		card.name = "card-" + suit + "-" + value;
 		
-		return c1;
+		return card;
 	}
 
 }
